@@ -1,0 +1,11 @@
+namespace RALVAVEX.AMQP.Models;
+
+/// <summary>
+/// The outcome a consumer returns for each handled message.
+/// </summary>
+public enum ConsumeAction
+{
+    ACCEPT,
+    RETRY,
+    REJECT
+}

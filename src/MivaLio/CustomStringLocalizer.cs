@@ -1,0 +1,9 @@
+namespace MivaLio
+{
+    /// <summary>
+    /// Has no members and implements no localizer interface.
+    /// </summary>
+    public class CustomStringLocalizer
+    {
+    }
+}
