@@ -1,4 +1,3 @@
-using RALVAVEX.DTO.AMQP.Models;
 
 namespace RALVAVEX.AMQP.Models
 {

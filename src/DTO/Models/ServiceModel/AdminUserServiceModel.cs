@@ -1,4 +1,3 @@
-using RALVAVEX.DTO.Models.ComModels;
 
 namespace RALVAVEX.DTO.Models.ServiceModel
 {
