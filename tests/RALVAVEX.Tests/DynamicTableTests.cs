@@ -15,7 +15,8 @@ public class DynamicTableTests
           "Sorts": [ { "Field": "name", "Order": "asc" } ],
           "Filters": [
             { "FieldName": "Weight", "FilterType": 2, "Operator": 40, "Value": 5, "SecondValue": 1.5, "DisplayValue": "5 - 1.5" },
-            { "FieldName": "Code", "Operator": 7, "Value": [1, "a", [true, null]], "SecondValue": 3000000000, "DisplayValue": null }
+            { "FieldName": "Code", "Operator": 7, "Value": [1, "a", [true, null]], "SecondValue": 3000000000, "DisplayValue": null },
+            { "FieldName": "Created", "FilterType": 3, "Operator": 40, "Value": "2024-05-01T08:00:00", "SecondValue": "2024-05-31T23:59:59Z" }
           ]
         }
         """;
@@ -36,6 +37,7 @@ public class DynamicTableTests
         Assert.Equal(new object[] { 1, "a", new object[] { true, null } }, Assert.IsType<object[]>(list.Value));
         Assert.Equal(3000000000L, Assert.IsType<long>(list.SecondValue));
         Assert.Null(list.DisplayValue);
+        Assert.Equal(("2024-05-01T08:00:00", "2024-05-31T23:59:59Z"), (request.Filters[2].Value, request.Filters[2].SecondValue));
     }
 
     [Fact]
@@ -50,10 +52,9 @@ public class DynamicTableTests
     }
 
     [Fact]
-    public void FieldFilter_ObjectOrDateValueThrows()
+    public void FieldFilter_ObjectValueThrows()
     {
         Assert.Throws<JsonSerializationException>(() => JsonConvert.DeserializeObject<FieldFilter>("{\"Value\":{\"a\":1}}"));
-        Assert.Throws<JsonSerializationException>(() => JsonConvert.DeserializeObject<FieldFilter>("{\"Value\":\"2024-05-01T08:00:00\"}"));
     }
 
     [Fact]

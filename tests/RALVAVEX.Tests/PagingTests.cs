@@ -51,10 +51,12 @@ public class PagingTests
 
         request.SetSort("name", "ASC");
         request.SetSort("name", "desc");
+        request.SetSort("code", null);
 
-        Assert.Equal(new[] { "name", "name" }, Fields(request));
+        Assert.Equal(new[] { "name", "name", "code" }, Fields(request));
         Assert.True(request.Sorts[0].IsAsc());
         Assert.False(request.Sorts[1].IsAsc());
+        Assert.False(request.Sorts[2].IsAsc());
     }
 
     static readonly Expression<Func<Source, OrderDto>> projection = u => new OrderDto

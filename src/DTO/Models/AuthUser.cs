@@ -90,7 +90,7 @@ namespace RALVAVEX.DTO.Models
             {
                 if (UserType == LoginUserTypeEnum.后台用户)
                 {
-                    return AdminUser.MainOrgInfo?.AreaId;
+                    return AdminUser?.MainOrgInfo?.AreaId;
                 }
                 else
                 {
@@ -109,7 +109,7 @@ namespace RALVAVEX.DTO.Models
                 if (UserType == LoginUserTypeEnum.后台用户)
                 {
                     // SystemUserInfo.OrgId and DepOrgId are already 0 when MainOrgInfo is null.
-                    return AdminUser.OrgId;
+                    return AdminUser?.OrgId ?? 0;
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace RALVAVEX.DTO.Models
             {
                 if (UserType == LoginUserTypeEnum.后台用户)
                 {
-                    return AdminUser.DepOrgId;
+                    return AdminUser?.DepOrgId ?? 0;
                 }
                 else
                 {
@@ -199,7 +199,7 @@ namespace RALVAVEX.DTO.Models
                 if (UserType == LoginUserTypeEnum.后台用户)
                 {
                     // Position fields exist only for staff; clients get 0 or an empty string.
-                    return AdminUser.PositionId;
+                    return AdminUser?.PositionId ?? 0;
                 }
                 else
                 {
@@ -217,7 +217,7 @@ namespace RALVAVEX.DTO.Models
             {
                 if (UserType == LoginUserTypeEnum.后台用户)
                 {
-                    return AdminUser.PositionName;
+                    return AdminUser?.PositionName;
                 }
                 else
                 {
@@ -233,7 +233,7 @@ namespace RALVAVEX.DTO.Models
             {
                 if (UserType == LoginUserTypeEnum.后台用户)
                 {
-                    return AdminUser.PositionCategory;
+                    return AdminUser?.PositionCategory ?? 0;
                 }
                 else
                 {

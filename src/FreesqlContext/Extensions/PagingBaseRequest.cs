@@ -119,7 +119,7 @@ namespace RALVAVEX.FreesqlContext.Extensions
                         }
                         // Only the first sort naming this property is rewritten. This path builds
                         // its mapping on every call and does not cache it.
-                        var sort = Sorts.Where(r => r.Field.ToUpper() == pName).FirstOrDefault();
+                        var sort = Sorts.Where(r => r.Field?.ToUpper() == pName).FirstOrDefault();
                         if (sort != null)
                         {
                             sort.Field = mappingField;
@@ -180,7 +180,7 @@ namespace RALVAVEX.FreesqlContext.Extensions
                 // Case-insensitive match, and only the first matching sort is changed. Example:
                 // [SortFieldMapping("o.CreatedAt")] on CreateTime turns Field "createtime" into
                 // "o.CreatedAt".
-                var sort = Sorts.Where(r => r.Field.ToUpper() == pName).FirstOrDefault();
+                var sort = Sorts.Where(r => r.Field?.ToUpper() == pName).FirstOrDefault();
                 if (sort != null)
                 {
                     sort.Field = mappingField;
@@ -210,8 +210,8 @@ namespace RALVAVEX.FreesqlContext.Extensions
         /// <returns></returns>
         public bool IsAsc()
         {
-            // Only "asc", in any case, is ascending; every other value sorts descending.
-            return Order.Equals("asc", StringComparison.OrdinalIgnoreCase) ? true : false;
+            // Only "asc", in any case, is ascending; every other value, and none, sorts descending.
+            return "asc".Equals(Order, StringComparison.OrdinalIgnoreCase) ? true : false;
         }
     }
 }

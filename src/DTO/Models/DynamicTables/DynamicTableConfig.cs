@@ -172,8 +172,10 @@ namespace RALVAVEX.DTO.Models.DynamicTables
                         list.Add(ReadJson(item.CreateReader(), objectType, null, serializer));
                     }
                     return list.ToArray();
-                // Objects and any other token type, such as Date, throw
-                // JsonSerializationException.
+                // A date string that the reader parsed as a date stays a string, in ISO 8601 form.
+                case Newtonsoft.Json.Linq.JTokenType.Date:
+                    return token.ToString(Formatting.None).Trim('"');
+                // Objects and any other token type throw JsonSerializationException.
                 default:
                     throw new JsonSerializationException($"Unsupported JSON token type: {token.Type}");
             }
