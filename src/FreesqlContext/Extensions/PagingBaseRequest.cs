@@ -211,7 +211,7 @@ namespace RALVAVEX.FreesqlContext.Extensions
         public bool IsAsc()
         {
             // Only "asc", in any case, is ascending; every other value, and none, sorts descending.
-            return "asc".Equals(Order, StringComparison.OrdinalIgnoreCase) ? true : false;
+            return "asc".Equals(Order, StringComparison.OrdinalIgnoreCase);
         }
     }
 }
